@@ -1,0 +1,6 @@
+namespace okulZili.adapter
+{
+    class SqliteDataReader
+    {
+    }
+}

@@ -1,0 +1,189 @@
+using okulZili.dto;
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+
+namespace okulZili.adapter
+{
+    class backupAdaptor : baseAdap
+    {
+        public void writeBackupInfo()
+        {
+            try
+            {
+                string mainPath = @"C:\Users\Public\Documents\OkulZili\backup\";
+
+                bool isExists = System.IO.Directory.Exists(mainPath);
+
+                if (!isExists)
+                    System.IO.Directory.CreateDirectory(mainPath);
+
+                backupDto dto = new backupDto();
+               DirectoryInfo TheFolder = new DirectoryInfo(mainPath);
+
+                FileInfo[] fileInfo = TheFolder.GetFiles();
+
+                deleteBackup();
+
+                foreach (FileInfo NextBackup in fileInfo)
+                {
+                    dto.backupName = NextBackup.Name;
+                    uploadBackup(dto);
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        private void uploadBackup(backupDto dto)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(cStr))
+            {
+
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.CommandText = "INSERT INTO backup  (backupName) VALUES (@backupName)";
+               
+                cmd.Connection = conn;
+               
+                cmd.Parameters.Add(new SQLiteParameter("@backupName", dto.backupName));
+               
+                conn.Open();
+                int nResult = cmd.ExecuteNonQuery();
+                conn.Close();
+            }
+        }
+
+        private void deleteBackup()
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(cStr))
+            {
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.CommandText = "delete from backup";
+                cmd.Connection = conn;
+                
+                conn.Open();
+                int nResult = cmd.ExecuteNonQuery();
+                conn.Close();
+            }
+        }
+        private int deleteTable(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(cStr))
+            {
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.CommandText = sql;
+                cmd.Connection = conn;
+
+                conn.Open();
+                int nResult = cmd.ExecuteNonQuery();
+                conn.Close();
+                return nResult;
+            }
+        }
+
+        private int addRowInTasks(string day, string title, string taskTime, string music, string musicTime, string existMusic)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(cStr))
+            {
+
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.CommandText = "insert into tasks(day,title,taskTime,music,musicTime , existMusic ) values(@day,@title,@taskTime,@music,@musicTime , @existMusic)";
+                cmd.Connection = conn;
+
+                cmd.Parameters.Add(new SQLiteParameter("@day", day));
+                cmd.Parameters.Add(new SQLiteParameter("@title", title));
+                cmd.Parameters.Add(new SQLiteParameter("@taskTime", taskTime));
+                cmd.Parameters.Add(new SQLiteParameter("@music", music));
+                cmd.Parameters.Add(new SQLiteParameter("@musicTime", musicTime));
+                cmd.Parameters.Add(new SQLiteParameter("@existMusic", existMusic));
+
+                conn.Open();
+                int nResult = cmd.ExecuteNonQuery();
+                conn.Close();
+
+                return nResult;
+            }
+        }
+        private int addRowInUploadFiles(string fileName, string fileTime, string currentTimeStamp)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(cStr))
+            {
+
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.CommandText = "insert into uploadFiles(fileName,fileTime,currentTimeStamp) values(@fileName,@fileTime,@currentTimeStamp)";
+                cmd.Connection = conn;
+
+                cmd.Parameters.Add(new SQLiteParameter("@fileName", fileName));
+                cmd.Parameters.Add(new SQLiteParameter("@fileTime", fileTime));
+                cmd.Parameters.Add(new SQLiteParameter("@currentTimeStamp", currentTimeStamp));
+
+                conn.Open();
+                int nResult = cmd.ExecuteNonQuery();
+                conn.Close();
+
+                return nResult;
+            }
+        }
+        private int addRowControlInputs(string inputNumber , string music, string priorty)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(cStr))
+            {
+
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.CommandText = "insert into control_input(inputNumber,music,priorty) values(@inputNumber,@music,@priorty)";
+                cmd.Connection = conn;
+
+                cmd.Parameters.Add(new SQLiteParameter("@inputNumber", inputNumber));
+                cmd.Parameters.Add(new SQLiteParameter("@music", music));
+                cmd.Parameters.Add(new SQLiteParameter("@priorty", priorty));
+
+                conn.Open();
+                int nResult = cmd.ExecuteNonQuery();
+                conn.Close();
+
+                return nResult;
+            }
+        }
+
+        public SQLiteDataReader getReaderBackup(string sql, string path)
+        {
+            SQLiteConnection conn = new SQLiteConnection(path);
+            SQLiteCommand cmd = new SQLiteCommand();
+            cmd.CommandText = sql;
+            cmd.Connection = conn;
+            conn.Open();
+            SQLiteDataReader reader = cmd.ExecuteReader();
+            return reader;
+
+        }
+        public int getReadBackupDatabase(string filePath)
+        {
+            string connStr = "Data Source =" + filePath + ";Version = 3";
+            int deleteCount = deleteTable("delete from tasks");
+            string sql = "select * from tasks";
+            SQLiteDataReader reader = getReaderBackup(sql, connStr);
+            while (reader.Read())
+            {
+                addRowInTasks(reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString(), reader[6].ToString());
+            }
+            deleteCount = deleteTable("delete from uploadFiles");
+            string sql1="select * from uploadFiles";
+            SQLiteDataReader reader1 = getReaderBackup(sql1, connStr);
+            while (reader1.Read())
+            {
+                addRowInUploadFiles(reader1[1].ToString(), reader1[2].ToString(), reader1[3].ToString());
+            }
+            deleteCount = deleteTable("delete from control_input");
+            string sql2 = "select * from control_input";
+            SQLiteDataReader reader2 = getReaderBackup(sql2, connStr);
+            while (reader2.Read())
+            {
+                addRowControlInputs(reader2[1].ToString(), reader2[2].ToString(), reader2[3].ToString());
+            }
+            return 1;
+        }
+    }
+}
