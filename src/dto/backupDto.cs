@@ -1,0 +1,7 @@
+namespace okulZili.dto
+{
+    class backupDto
+    {
+        public string backupName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace okulZili.dto
+{
+    class uploadFileDto
+    {
+        public string fileName { get; set; }
+        public string fileTime { get; set; }
+    }
+}
