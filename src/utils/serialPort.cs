@@ -14,7 +14,8 @@ namespace okulZili.utils
         {
             int serialInBufBytes = ComPort.BytesToRead;
             byte[] retBuf = new byte[serialInBufBytes];
-            ComPort.Read(retBuf, 0, serialInBufBytes);
+            if (serialInBufBytes > 0)
+                ComPort.Read(retBuf, 0, serialInBufBytes);
             return retBuf;
         }
 
