@@ -49,18 +49,18 @@ namespace okulZili
             // 
             // rbText
             // 
-            this.rbText.AutoSize = true;
-            this.rbText.Location = new System.Drawing.Point(370, 14);
+            this.rbText.Location = new System.Drawing.Point(370, 12);
             this.rbText.Name = "rbText";
+            this.rbText.Size = new System.Drawing.Size(55, 21);
             this.rbText.TabIndex = 3;
             this.rbText.Text = "Text";
             // 
             // rbHex
             // 
-            this.rbHex.AutoSize = true;
             this.rbHex.Checked = true;
-            this.rbHex.Location = new System.Drawing.Point(430, 14);
+            this.rbHex.Location = new System.Drawing.Point(430, 12);
             this.rbHex.Name = "rbHex";
+            this.rbHex.Size = new System.Drawing.Size(55, 21);
             this.rbHex.TabIndex = 4;
             this.rbHex.Text = "Hex";
             // 
