@@ -1,5 +1,4 @@
 using okulZili.dto;
-using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
