@@ -12,7 +12,7 @@ using NAudio.Wave;
 namespace okulZili.Tests
 {
     // Her test, programın ilk açılışındaki gibi boş bir çalışma klasöründe başlar; Windows yolları
-    // (C:\Users\Public\Documents\OkulZili\...) Mono'da bu klasördeki dosya adlarıdır.
+    // (C:\Users\Public\Documents\OkulZili\...) Mono'da, stubs/winpath ile, bu klasörün altındaki yollardır.
     // Açılan mesaj kutularının metni messages listesine yazılır ve kutu answer ile kapatılır.
     public abstract class ProgramTest : IDisposable
     {
