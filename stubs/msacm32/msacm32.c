@@ -170,11 +170,6 @@ int acmStreamConvert(stream *s, ACMSTREAMHEADER *h, int flags)
     return NOERROR;
 }
 
-int acmStreamReset(stream *s, int flags)
-{
-    return NOERROR;
-}
-
 int acmStreamClose(stream *s, int flags)
 {
     if (s->mpeg) mpg123_delete(s->mpeg);
