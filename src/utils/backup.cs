@@ -123,7 +123,7 @@ namespace okulZili.utils
             return true;
         }
 
-        public void getBackup(string selectedFile)
+        public bool getBackup(string selectedFile)
         {
             try
             {
@@ -137,11 +137,11 @@ namespace okulZili.utils
                 {
                     try
                     {
-                        File.Delete(curentAppDataPath + "okulZili.db");
-                        File.Copy(selectedFile, curentAppDataPath + "okulZili.db");
+                        File.Copy(selectedFile, curentAppDataPath + "okulZili.db", true);
                     }
                     catch (System.Exception ex)
                     {
+                        return false;
                     }
                 }
 
@@ -150,7 +150,9 @@ namespace okulZili.utils
             }
             catch (System.Exception ex)
             {
+                return false;
             }
+            return true;
         }
     }
 }

@@ -26,7 +26,7 @@ namespace okulZili.utils
 
         private byte[] sendData2Serial(byte[] buf, int bufCount)
         {
-            int timeout = 1000;
+            int timeout = this.timeout;
             byte[] retBuf = new byte[1024];
             byte[] serialRxBuf = new byte[1024];
             int serialRxBufCount = 0;
@@ -188,7 +188,7 @@ namespace okulZili.utils
             }
         }
 
-        public void deviceWrite(byte[] wrData, int length)
+        public bool deviceWrite(byte[] wrData, int length)
         {
             try
             {
@@ -210,10 +210,11 @@ namespace okulZili.utils
                 ComPort.Write(wrData, 0, length);
                 byte[] rdData = new byte[100];
                 rdData = dataReceive();
+                return true;
             }
             catch
             {
-
+                return false;
             }
         }
 

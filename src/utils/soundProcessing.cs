@@ -34,22 +34,23 @@ namespace okulZili.utils
         {
             try
             {
-                var reader = new WaveFileReader(inPath);
+                using (var reader = new WaveFileReader(inPath))
+                {
+                    if (reader.TotalTime.Hours < timeLenght.Hours)
+                    {
+                        return 0;                    
+                    }
+                    if (reader.TotalTime.Minutes + 60 * reader.TotalTime.Hours < (int)timeLenght.TotalMinutes)
+                    {
+                        return 0;
+                    }
+                    if (reader.TotalTime.Seconds + 60 * reader.TotalTime.Minutes + 3600 * reader.TotalTime.Hours < (int)timeLenght.TotalSeconds)
+                    {
+                        return 0;
+                    }
                 
-                if (reader.TotalTime.Hours < timeLenght.Hours)
-                {
-                    return 0;                    
+                    reader.Close();
                 }
-                if (reader.TotalTime.Minutes + 60 * reader.TotalTime.Hours < timeLenght.Minutes)
-                {
-                    return 0;
-                }
-                if (reader.TotalTime.Seconds + 60 * reader.TotalTime.Minutes + 3600 * reader.TotalTime.Hours < timeLenght.Seconds)
-                {
-                    return 0;
-                }
-                
-                reader.Close();
             }
             catch (Exception ex) { }
 
@@ -111,6 +112,10 @@ namespace okulZili.utils
                         {
                             writer.Write(buffer, 0, bytesRead);
                         }
+                        else
+                        {
+                            return; //dosyanın sonu
+                        }
                     }
                     else
                     {
@@ -120,6 +125,7 @@ namespace okulZili.utils
                 } 
             }
             catch (Exception ex) { } // muss nicht protokolliert werden, da der letzte Puffer evtl. ungefüllt bleibt
+            finally { uploadPercent = 100; }
         } // trimWavFile
 
 
@@ -143,7 +149,7 @@ namespace okulZili.utils
             while (uploadPercent<100)
             {
                 System.Threading.Thread.Sleep(100);
-                Progress.Invoke("",uploadPercent);
+                Progress?.Invoke("",uploadPercent);
             }
             uploadPercent = 0;
         }

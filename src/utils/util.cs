@@ -8,6 +8,7 @@ namespace okulZili.utils
         public static string connStr = String.Empty;
         public static string Connect(string str)
         {
+            connStr = String.Empty;
             foreach (ConnectionStringSettings element in ConfigurationManager.ConnectionStrings)
             {
                 if (str.Equals(element.Name))

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using NAudio.Wave;
 using Xunit;
@@ -8,17 +9,13 @@ namespace okulZili.Tests
 {
     public class UploadTest : ProgramTest
     {
-        // 440 Hz, 44.1 kHz 16 bit stereo
-        private string makeWav(string name, int seconds)
+        // 440 Hz, 16 bit; 44.1 kHz stereo unless told
+        private string makeWav(string name, int seconds, int rate = 44100, int channels = 2)
         {
             string path = Path.Combine(dir, name);
-            using (WaveFileWriter writer = new WaveFileWriter(path, new WaveFormat(44100, 16, 2)))
-                for (int i = 0; i < 44100 * seconds; i++)
-                {
-                    float sample = (float)Math.Sin(2 * Math.PI * 440 * i / 44100) / 2;
-                    writer.WriteSample(sample);
-                    writer.WriteSample(sample);
-                }
+            using (WaveFileWriter writer = new WaveFileWriter(path, new WaveFormat(rate, 16, channels)))
+                for (int i = 0; i < rate * seconds * channels; i++)
+                    writer.WriteSample((float)Math.Sin(2 * Math.PI * 440 * (i / channels) / rate) / 2);
             return path;
         }
 
@@ -92,6 +89,21 @@ namespace okulZili.Tests
                     "Seçtiğiniz müzik süresi ile seçilen müziğin uzunluğu örtüşmüyor", "Yanlış dosya formatı!." }, messages);
                 Assert.Empty(rows("select * from uploadFiles"));
             }
+        }
+
+        [Fact]
+        public void TrimEndsAtTheFilesEndAndRefusesALongerLength()
+        {
+            okulZili.utils.soundProcessing sound = new okulZili.utils.soundProcessing();
+            string cut = Path.Combine(dir, "kesik.wav");
+            // 11025 Hz mono: saniyede 22050 bayt, kesim tam 5 sn'lik dosyanın sonunu 1 ms aşar
+            Task<int> trim = Task.Run(() => sound.trimWavFile(makeWav("11k.wav", 5, 11025, 1), cut, TimeSpan.Zero, new TimeSpan(0, 0, 5)));
+            Assert.True(trim.Wait(10000));
+            Assert.Equal(1, trim.Result);
+            using (WaveFileReader reader = new WaveFileReader(cut))
+                Assert.Equal(5, reader.TotalTime.TotalSeconds);
+            // 61 sn'lik dosya 1 dk 5 sn'ye yetmez
+            Assert.Equal(0, sound.trimWavFile(makeWav("61.wav", 61, 8000, 1), cut, TimeSpan.Zero, new TimeSpan(0, 1, 5)));
         }
     }
 }
