@@ -1,5 +1,6 @@
 using okulZili.dto;
 using System;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -155,33 +156,45 @@ namespace okulZili.adapter
             cmd.CommandText = sql;
             cmd.Connection = conn;
             conn.Open();
-            SQLiteDataReader reader = cmd.ExecuteReader();
+            SQLiteDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return reader;
 
         }
         public int getReadBackupDatabase(string filePath)
         {
             string connStr = "Data Source =" + filePath + ";Version = 3";
-            int deleteCount = deleteTable("delete from tasks");
-            string sql = "select * from tasks";
-            SQLiteDataReader reader = getReaderBackup(sql, connStr);
-            while (reader.Read())
+            try
             {
-                addRowInTasks(reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString(), reader[6].ToString());
+                //yedeğin üç tablosu da okunamıyorsa mevcut tablolar silinmez
+                string sql = "select * from tasks";
+                SQLiteDataReader reader = getReaderBackup(sql, connStr);
+                string sql1="select * from uploadFiles";
+                SQLiteDataReader reader1 = getReaderBackup(sql1, connStr);
+                string sql2 = "select * from control_input";
+                SQLiteDataReader reader2 = getReaderBackup(sql2, connStr);
+
+                int deleteCount = deleteTable("delete from tasks");
+                while (reader.Read())
+                {
+                    addRowInTasks(reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString(), reader[6].ToString());
+                }
+                reader.Close();
+                deleteCount = deleteTable("delete from uploadFiles");
+                while (reader1.Read())
+                {
+                    addRowInUploadFiles(reader1[1].ToString(), reader1[2].ToString(), reader1[3].ToString());
+                }
+                reader1.Close();
+                deleteCount = deleteTable("delete from control_input");
+                while (reader2.Read())
+                {
+                    addRowControlInputs(reader2[1].ToString(), reader2[2].ToString(), reader2[3].ToString());
+                }
+                reader2.Close();
             }
-            deleteCount = deleteTable("delete from uploadFiles");
-            string sql1="select * from uploadFiles";
-            SQLiteDataReader reader1 = getReaderBackup(sql1, connStr);
-            while (reader1.Read())
+            catch (Exception)
             {
-                addRowInUploadFiles(reader1[1].ToString(), reader1[2].ToString(), reader1[3].ToString());
-            }
-            deleteCount = deleteTable("delete from control_input");
-            string sql2 = "select * from control_input";
-            SQLiteDataReader reader2 = getReaderBackup(sql2, connStr);
-            while (reader2.Read())
-            {
-                addRowControlInputs(reader2[1].ToString(), reader2[2].ToString(), reader2[3].ToString());
+                return 0;
             }
             return 1;
         }

@@ -63,7 +63,7 @@ namespace okulZili.adapter
             cmd.CommandText = sql;
             cmd.Connection = conn;
             conn.Open();
-            SQLiteDataReader reader = cmd.ExecuteReader();
+            SQLiteDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return reader;
 
         }
@@ -71,12 +71,14 @@ namespace okulZili.adapter
         {
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(cStr);
-                SQLiteCommand cmd = new SQLiteCommand();
-                cmd.CommandText = sql;
-                cmd.Connection = conn;
-                conn.Open();
-                return Convert.ToInt16(cmd.ExecuteScalar());
+                using (SQLiteConnection conn = new SQLiteConnection(cStr))
+                {
+                    SQLiteCommand cmd = new SQLiteCommand();
+                    cmd.CommandText = sql;
+                    cmd.Connection = conn;
+                    conn.Open();
+                    return Convert.ToInt32(cmd.ExecuteScalar());
+                }
             }
             catch (Exception)
             {
@@ -88,12 +90,14 @@ namespace okulZili.adapter
         {
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(cStr);
-                SQLiteCommand cmd = new SQLiteCommand();
-                cmd.CommandText = sql;
-                cmd.Connection = conn;
-                conn.Open();
-                return cmd.ExecuteScalar().ToString();
+                using (SQLiteConnection conn = new SQLiteConnection(cStr))
+                {
+                    SQLiteCommand cmd = new SQLiteCommand();
+                    cmd.CommandText = sql;
+                    cmd.Connection = conn;
+                    conn.Open();
+                    return cmd.ExecuteScalar().ToString();
+                }
             }
             catch (Exception)
             {

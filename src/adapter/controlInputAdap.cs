@@ -84,6 +84,7 @@ namespace okulZili.adapter
             }
             catch (Exception)
             {
+                result = 0;
             }
             return result;
         }
@@ -150,6 +151,7 @@ namespace okulZili.adapter
                     dtoList.Add(dto);
 
                 }
+                r.Close();
 
             }
             catch (Exception)

@@ -18,7 +18,7 @@ namespace okulZili.adapter
             {
                 SQLiteCommand cmd = new SQLiteCommand();
 
-                cmd.CommandText = "select last_insert_rowid()";
+                cmd.CommandText = "select ifnull(max(id), 0) from tasks";
                 cmd.Connection = conn;
 
                 if (conn.State == ConnectionState.Closed)
@@ -98,6 +98,7 @@ namespace okulZili.adapter
             }
 
             int count = Convert.ToInt16(cmd.ExecuteScalar());
+            conn.Close();
 
             if (count > 0)
             {
@@ -115,8 +116,6 @@ namespace okulZili.adapter
             {
                 return 0;
             }
-
-            int result = deleteScheduledTask(day2);
 
             try
             {
@@ -145,11 +144,16 @@ namespace okulZili.adapter
 
                     dtoList.Add(dto);
                 }
+                reader.Close();
+                conn.Close();
 
                 if (dtoList.Count < 1)
                 {
                     return 0;
                 }
+
+                //ikinci günün görevleri, birinci günün görevleri okunduktan sonra silinir
+                int result = deleteScheduledTask(day2);
 
                 for (int i = 0; i < dtoList.Count; i++)
                 {

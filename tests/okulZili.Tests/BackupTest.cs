@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using okulZili.dto;
@@ -51,6 +52,21 @@ namespace okulZili.Tests
             Assert.Equal(-3, backup.applyBackup(folder));
             Directory.CreateDirectory(Path.Combine(folder, "audioFiles"));
             Assert.Equal(-4, backup.applyBackup(folder));
+
+            // control_input tablosu olmayan yarım bir yedek de, okunamayan bir dosya da mevcut verilere dokunmaz
+            addAudioFile("zil.wav", "00:00:01");
+            addTask("Pazartesi", "08:30", "zil.wav");
+            string[] saved = rows(tables);
+            File.Copy(Path.Combine(binDir, "okulZili.db"), Path.Combine(folder, "data", "okulZili.db"));
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Path.Combine(folder, "data", "okulZili.db")))
+            {
+                conn.Open();
+                new SQLiteCommand("drop table control_input", conn).ExecuteNonQuery();
+            }
+            Assert.Equal(-5, backup.applyBackup(folder));
+            Assert.Equal(saved, rows(tables));
+            Assert.False(backup.getBackup(Path.Combine(folder, "yok.db")));
+            Assert.Equal(saved, rows(tables));
         }
     }
 }
