@@ -453,6 +453,8 @@ namespace okulZili
                     cbInputMusic4.Items.Add(reader[1]);//dosya isimleri comboya yükleniyor
 
                 }
+                reader.Close();
+                cmd.Dispose();
                 conn.Close();
             }
 
@@ -800,6 +802,7 @@ namespace okulZili
                 }
                 catch (Exception exp)
                 {
+                    MessageBox.Show("İşlem başarısız olmuştur!");
                 }
 
                 btnSave.Show();
@@ -1096,7 +1099,7 @@ namespace okulZili
             }
             catch (Exception exp)
             {
-
+                MessageBox.Show("Veri kaydetme işlemi başarısız oldu!");
             }
         }
 
@@ -1340,6 +1343,7 @@ namespace okulZili
             }
             catch (Exception exp)
             {
+                MessageBox.Show("Dosya çalınamadı!");
             }
             finally
             {

@@ -54,9 +54,11 @@ namespace okulZili.Tests
             okulZili.adapter.scheduledTaskAdap tasks = new okulZili.adapter.scheduledTaskAdap();
             tasks.addScheduledTask(new scheduledTaskDto { day = "Pazartesi", title = "Ders", taskTime = "08:30", music = "zil.wav", musicTime = "00:00:05", existsMusic = 1 });
             tasks.addScheduledTask(new scheduledTaskDto { day = "Cuma", title = "Çıkış", taskTime = "15:45", music = "marş.wav", musicTime = "00:01:10", existsMusic = 0 });
+            tasks.addScheduledTask(new scheduledTaskDto { day = "Çarşamba", title = "Öğle", taskTime = "12:00", music = "silinmiş.wav", musicTime = "00:00:10", existsMusic = 0 });
             new okulZili.adapter.settingAdap().saveData(new settingDto { type = 1, value = "1" });
 
-            string log = upload(startDevice());
+            string port = startDevice();
+            string log = upload(port);
 
             Assert.EndsWith("Yükleme tamamlandı.\n", log);
             string[] device = File.ReadAllLines(dir + "/cihaz/device.txt");
@@ -64,9 +66,13 @@ namespace okulZili.Tests
             Assert.StartsWith("clock: weekday " + ((int)now.DayOfWeek + 6) % 7 + " ", device[0]);
             Assert.EndsWith(now.ToString(" dd.MM.yyyy"), device[0]);
             Assert.Equal(new[] { "input 1: file 2, priority 2", "input 2: file 1, priority 1", "summer: 1",
-                "task: weekday 0 08:30, music 1, file 1, 5 seconds", "task: weekday 4 15:45, music 0, file 2, 70 seconds" }, device.Skip(1).OrderBy(text => text));
+                "task: weekday 0 08:30, music 1, file 1, 5 seconds", "task: weekday 2 12:00, music 0, file 0, 10 seconds", "task: weekday 4 15:45, music 0, file 2, 70 seconds" }, device.Skip(1).OrderBy(text => text));
             Assert.Equal(File.ReadAllBytes(dataPath + "audioFiles\\zil.wav"), File.ReadAllBytes(dir + "/cihaz/files/1"));
             Assert.Equal(File.ReadAllBytes(dataPath + "audioFiles\\marş.wav"), File.ReadAllBytes(dir + "/cihaz/files/2"));
+
+            // listede olup klasörde olmayan dosya yüklemeyi bir hata satırıyla durdurur
+            File.Delete(dataPath + "audioFiles\\zil.wav");
+            Assert.EndsWith("Dosya: zil.wav: dosya bulunamadı!\n", upload(port));
         }
 
         [Fact]

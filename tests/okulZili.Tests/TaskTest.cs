@@ -56,6 +56,7 @@ namespace okulZili.Tests
             Assert.Equal(new[] { "İşlem başarı ile tamamlandı." }, messages);
             Assert.Equal(new[] { "Pazartesi|Ders|08:30|zil.wav|00:00:05|1", "Pazartesi|Ders|09:20|zil.wav|00:00:05|1" }, rows(tasks));
             Assert.Equal(2, field<DataGridView>(form, "gridTasks").Rows.Count);
+            Assert.Equal(2, new okulZili.adapter.scheduledTaskAdap().getLastId());
         }
 
         [Fact]
@@ -96,6 +97,13 @@ namespace okulZili.Tests
             click(form, "metroButton3_Click");
             Assert.Equal("", field<TextBox>(form, "txtTitle").Text);
             Assert.Equal(new[] { "Cuma|Ders|08:30|zil.wav|00:00:05|0", "Cuma|Teneffüs|09:20|marş.wav|00:01:00|1" }, rows(tasks));
+
+            // seçili görev başka bir güne geçince listede yoktur: Düzelt bunu söyler
+            selectTask(0);
+            field<ComboBox>(form, "comboDays").Text = "Pazar";
+            click(form, "metroButton1_Click");
+            Assert.Equal("İşlem başarısız olmuştur!", messages[messages.Count - 1]);
+            Assert.Equal(2, rows(tasks).Length);
         }
 
         [Fact]
