@@ -165,7 +165,7 @@ namespace okulZili.adapter
             string connStr = "Data Source =" + filePath + ";Version = 3";
             try
             {
-                //yedeğin üç tablosu da okunamıyorsa mevcut tablolar silinmez
+                //yedeğin üç tablosu da okunabilmeden mevcut tablolar silinmez
                 string sql = "select * from tasks";
                 SQLiteDataReader reader = getReaderBackup(sql, connStr);
                 string sql1="select * from uploadFiles";
