@@ -37,7 +37,7 @@ namespace okulZili
             this.label1 = new System.Windows.Forms.Label();
             this.timedTask = new System.Windows.Forms.TabPage();
             this.metroTabControl2 = new System.Windows.Forms.TabControl();
-            this.btnUpdate = new System.Windows.Forms.TabPage();
+            this.gorevler = new System.Windows.Forms.TabPage();
             this.comboMusicName = new System.Windows.Forms.ComboBox();
             this.metroLabel11 = new System.Windows.Forms.Label();
             this.cbSecond = new System.Windows.Forms.ComboBox();
@@ -99,7 +99,7 @@ namespace okulZili
             ((System.ComponentModel.ISupportInitialize)(this.gridFileList)).BeginInit();
             this.timedTask.SuspendLayout();
             this.metroTabControl2.SuspendLayout();
-            this.btnUpdate.SuspendLayout();
+            this.gorevler.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridTasks)).BeginInit();
             this.metroTabPage5.SuspendLayout();
             this.hakkinda.SuspendLayout();
@@ -348,7 +348,7 @@ namespace okulZili
             // 
             // metroTabControl2
             // 
-            this.metroTabControl2.Controls.Add(this.btnUpdate);
+            this.metroTabControl2.Controls.Add(this.gorevler);
             this.metroTabControl2.Controls.Add(this.metroTabPage5);
             this.metroTabControl2.Location = new System.Drawing.Point(3, 12);
             this.metroTabControl2.Name = "metroTabControl2";
@@ -356,35 +356,35 @@ namespace okulZili
             this.metroTabControl2.Size = new System.Drawing.Size(815, 544);
             this.metroTabControl2.TabIndex = 2;
             // 
-            // btnUpdate
+            // gorevler
             // 
-            this.btnUpdate.Controls.Add(this.comboMusicName);
-            this.btnUpdate.Controls.Add(this.metroLabel11);
-            this.btnUpdate.Controls.Add(this.cbSecond);
-            this.btnUpdate.Controls.Add(this.cbMunite);
-            this.btnUpdate.Controls.Add(this.chIsMusic);
-            this.btnUpdate.Controls.Add(this.metroLabel8);
-            this.btnUpdate.Controls.Add(this.btnTest);
-            this.btnUpdate.Controls.Add(this.metroButton3);
-            this.btnUpdate.Controls.Add(this.btnDelete);
-            this.btnUpdate.Controls.Add(this.btn_update);
-            this.btnUpdate.Controls.Add(this.btnSil);
-            this.btnUpdate.Controls.Add(this.btnAddTime);
-            this.btnUpdate.Controls.Add(this.timeList);
-            this.btnUpdate.Controls.Add(this.gridTasks);
-            this.btnUpdate.Controls.Add(this.btnSave);
-            this.btnUpdate.Controls.Add(this.txtTime);
-            this.btnUpdate.Controls.Add(this.txtTitle);
-            this.btnUpdate.Controls.Add(this.metroLabel5);
-            this.btnUpdate.Controls.Add(this.metroLabel4);
-            this.btnUpdate.Controls.Add(this.metroLabel3);
-            this.btnUpdate.Controls.Add(this.comboDays);
-            this.btnUpdate.Location = new System.Drawing.Point(4, 22);
-            this.btnUpdate.Name = "btnUpdate";
-            this.btnUpdate.Size = new System.Drawing.Size(807, 518);
-            this.btnUpdate.TabIndex = 0;
-            this.btnUpdate.Text = "Görevler";
-            this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
+            this.gorevler.Controls.Add(this.comboMusicName);
+            this.gorevler.Controls.Add(this.metroLabel11);
+            this.gorevler.Controls.Add(this.cbSecond);
+            this.gorevler.Controls.Add(this.cbMunite);
+            this.gorevler.Controls.Add(this.chIsMusic);
+            this.gorevler.Controls.Add(this.metroLabel8);
+            this.gorevler.Controls.Add(this.btnTest);
+            this.gorevler.Controls.Add(this.metroButton3);
+            this.gorevler.Controls.Add(this.btnDelete);
+            this.gorevler.Controls.Add(this.btn_update);
+            this.gorevler.Controls.Add(this.btnSil);
+            this.gorevler.Controls.Add(this.btnAddTime);
+            this.gorevler.Controls.Add(this.timeList);
+            this.gorevler.Controls.Add(this.gridTasks);
+            this.gorevler.Controls.Add(this.btnSave);
+            this.gorevler.Controls.Add(this.txtTime);
+            this.gorevler.Controls.Add(this.txtTitle);
+            this.gorevler.Controls.Add(this.metroLabel5);
+            this.gorevler.Controls.Add(this.metroLabel4);
+            this.gorevler.Controls.Add(this.metroLabel3);
+            this.gorevler.Controls.Add(this.comboDays);
+            this.gorevler.Location = new System.Drawing.Point(4, 22);
+            this.gorevler.Name = "gorevler";
+            this.gorevler.Size = new System.Drawing.Size(807, 518);
+            this.gorevler.TabIndex = 0;
+            this.gorevler.Text = "Görevler";
+            this.gorevler.Click += new System.EventHandler(this.gorevler_Click);
             // 
             // comboMusicName
             // 
@@ -489,7 +489,7 @@ namespace okulZili
             this.btn_update.Size = new System.Drawing.Size(106, 43);
             this.btn_update.TabIndex = 17;
             this.btn_update.Text = "Düzelt";
-            this.btn_update.Click += new System.EventHandler(this.metroButton1_Click);
+            this.btn_update.Click += new System.EventHandler(this.btn_update_Click);
             // 
             // btnSil
             // 
@@ -955,7 +955,7 @@ namespace okulZili
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Dorsavik Okul Zili";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.mainForm_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.mainForm_Load);
             this.metroTabControl1.ResumeLayout(false);
             this.dosyaYukle.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
@@ -964,8 +964,8 @@ namespace okulZili
             ((System.ComponentModel.ISupportInitialize)(this.gridFileList)).EndInit();
             this.timedTask.ResumeLayout(false);
             this.metroTabControl2.ResumeLayout(false);
-            this.btnUpdate.ResumeLayout(false);
-            this.btnUpdate.PerformLayout();
+            this.gorevler.ResumeLayout(false);
+            this.gorevler.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridTasks)).EndInit();
             this.metroTabPage5.ResumeLayout(false);
             this.metroTabPage5.PerformLayout();
@@ -985,7 +985,7 @@ namespace okulZili
         private System.Windows.Forms.Label Label_DosyaAdiniDegistir;
         private System.Windows.Forms.TextBox txtOutFileName;
         private System.Windows.Forms.TabControl metroTabControl2;
-        private System.Windows.Forms.TabPage btnUpdate;
+        private System.Windows.Forms.TabPage gorevler;
         private System.Windows.Forms.TabPage metroTabPage5;
         private System.Windows.Forms.ComboBox comboDays;
         private System.Windows.Forms.Label metroLabel3;

@@ -36,7 +36,7 @@ namespace okulZili
         }
 
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void mainForm_Load(object sender, EventArgs e)
         {
 
             metroTabControl1.Controls.Clear();
@@ -768,7 +768,7 @@ namespace okulZili
             reader.Close();
         }
 
-        private void metroButton1_Click(object sender, EventArgs e)
+        private void btn_update_Click(object sender, EventArgs e)
         {
 
             if (comboDays.Text == "")
@@ -850,7 +850,7 @@ namespace okulZili
 
         }
 
-        private void btnUpdate_Click(object sender, EventArgs e)
+        private void gorevler_Click(object sender, EventArgs e)
         {
 
         }

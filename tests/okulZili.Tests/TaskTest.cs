@@ -91,7 +91,7 @@ namespace okulZili.Tests
             field<TextBox>(form, "txtTitle").Text = "Teneffüs";
             field<ComboBox>(form, "comboMusicName").SelectedIndex = 1;
             field<CheckBox>(form, "chIsMusic").Checked = true;
-            click(form, "metroButton1_Click");
+            click(form, "btn_update_Click");
 
             selectTask(0);
             click(form, "metroButton3_Click");
@@ -101,7 +101,7 @@ namespace okulZili.Tests
             // seçili görev başka bir güne geçince listede yoktur: Düzelt bunu söyler
             selectTask(0);
             field<ComboBox>(form, "comboDays").Text = "Pazar";
-            click(form, "metroButton1_Click");
+            click(form, "btn_update_Click");
             Assert.Equal("İşlem başarısız olmuştur!", messages[messages.Count - 1]);
             Assert.Equal(2, rows(tasks).Length);
         }
