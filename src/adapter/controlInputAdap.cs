@@ -128,7 +128,7 @@ namespace okulZili.adapter
             return dtoList;
         }
 
-        public List<inputDto> getInputList1()
+        public List<inputDto> getInputListWithFileId()
         {
             List<inputDto> dtoList = new List<inputDto>();
             try

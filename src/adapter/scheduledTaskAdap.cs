@@ -80,7 +80,7 @@ namespace okulZili.adapter
             }
         }
 
-        public int rowControl(string day, string title)
+        public int rowControl(string day, string taskTime)
         {
             SQLiteConnection conn = new SQLiteConnection(cStr);
             String sql = "Select count(*) from tasks where day = @day and taskTime = @taskTime order by taskTime";
@@ -90,7 +90,7 @@ namespace okulZili.adapter
             cmd.CommandText = sql;
             cmd.Connection = conn;
             cmd.Parameters.Add(new SQLiteParameter("@day", day ?? string.Empty));
-            cmd.Parameters.Add(new SQLiteParameter("@taskTime", title ?? string.Empty));
+            cmd.Parameters.Add(new SQLiteParameter("@taskTime", taskTime ?? string.Empty));
 
             if (conn.State == ConnectionState.Closed)
             {
