@@ -52,7 +52,7 @@ namespace okulZili.adapter
                 cmd.Parameters.Add(new SQLiteParameter("@backupName", dto.backupName));
                
                 conn.Open();
-                int nResult = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 conn.Close();
             }
         }
@@ -66,7 +66,7 @@ namespace okulZili.adapter
                 cmd.Connection = conn;
                 
                 conn.Open();
-                int nResult = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 conn.Close();
             }
         }
@@ -166,31 +166,28 @@ namespace okulZili.adapter
             try
             {
                 //yedeğin üç tablosu da okunabilmeden mevcut tablolar silinmez
-                string sql = "select * from tasks";
-                SQLiteDataReader reader = getReaderBackup(sql, connStr);
-                string sql1="select * from uploadFiles";
-                SQLiteDataReader reader1 = getReaderBackup(sql1, connStr);
-                string sql2 = "select * from control_input";
-                SQLiteDataReader reader2 = getReaderBackup(sql2, connStr);
+                SQLiteDataReader tasksReader = getReaderBackup("select * from tasks", connStr);
+                SQLiteDataReader filesReader = getReaderBackup("select * from uploadFiles", connStr);
+                SQLiteDataReader inputsReader = getReaderBackup("select * from control_input", connStr);
 
-                int deleteCount = deleteTable("delete from tasks");
-                while (reader.Read())
+                deleteTable("delete from tasks");
+                while (tasksReader.Read())
                 {
-                    addRowInTasks(reader[1].ToString(), reader[2].ToString(), reader[3].ToString(), reader[4].ToString(), reader[5].ToString(), reader[6].ToString());
+                    addRowInTasks(tasksReader[1].ToString(), tasksReader[2].ToString(), tasksReader[3].ToString(), tasksReader[4].ToString(), tasksReader[5].ToString(), tasksReader[6].ToString());
                 }
-                reader.Close();
-                deleteCount = deleteTable("delete from uploadFiles");
-                while (reader1.Read())
+                tasksReader.Close();
+                deleteTable("delete from uploadFiles");
+                while (filesReader.Read())
                 {
-                    addRowInUploadFiles(reader1[1].ToString(), reader1[2].ToString(), reader1[3].ToString());
+                    addRowInUploadFiles(filesReader[1].ToString(), filesReader[2].ToString(), filesReader[3].ToString());
                 }
-                reader1.Close();
-                deleteCount = deleteTable("delete from control_input");
-                while (reader2.Read())
+                filesReader.Close();
+                deleteTable("delete from control_input");
+                while (inputsReader.Read())
                 {
-                    addRowControlInputs(reader2[1].ToString(), reader2[2].ToString(), reader2[3].ToString());
+                    addRowControlInputs(inputsReader[1].ToString(), inputsReader[2].ToString(), inputsReader[3].ToString());
                 }
-                reader2.Close();
+                inputsReader.Close();
             }
             catch (Exception)
             {
