@@ -1,4 +1,3 @@
-using okulZili.dto;
 using okulZili.utils;
 using System;
 using System.Data;
@@ -57,7 +56,6 @@ namespace okulZili.adapter
         }
         public SQLiteDataReader getReader(string sql)
         {
-            uploadFileDto dto = new uploadFileDto();
             SQLiteConnection conn = new SQLiteConnection(cStr);
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.CommandText = sql;

@@ -95,9 +95,7 @@ namespace okulZili.adapter
             {
                 dtoList.Clear();
 
-                baseAdap dao = new baseAdap();
-
-                using (SQLiteConnection conn = new SQLiteConnection(dao.cStr))
+                using (SQLiteConnection conn = new SQLiteConnection(cStr))
                 {
                     SQLiteCommand cmd = new SQLiteCommand();
                     String sql = "Select * from control_input";
@@ -135,18 +133,16 @@ namespace okulZili.adapter
             {
                 dtoList.Clear();
 
-                baseAdap dao = new baseAdap();
-
                 string sql = "Select uf.id as fileName, cl.inputNumber, cl.priorty from control_input cl inner join uploadFiles uf where cl.music = uf.fileName ";
  
-                SQLiteDataReader r = dao.getReader(sql);
+                SQLiteDataReader r = getReader(sql);
 
                 while (r.Read())
                 {
                     inputDto dto = new inputDto();
                     dto.inputNumber = Convert.ToInt16(r["inputNumber"]);
                     dto.music = r["fileName"].ToString();
-                    dto.priorty = Convert.ToInt16(r["priorty"]); ;
+                    dto.priorty = Convert.ToInt16(r["priorty"]);
 
                     dtoList.Add(dto);
 
@@ -166,8 +162,7 @@ namespace okulZili.adapter
             bool result = false;
             using (SQLiteConnection conn = new SQLiteConnection(cStr))
             {
-                string sql = string.Empty;
-                sql = "select count(*) as rowCount from uploadFiles where fileName = @fileName";
+                string sql = "select count(*) as rowCount from uploadFiles where fileName = @fileName";
 
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
                 {
@@ -200,8 +195,7 @@ namespace okulZili.adapter
            
                 using (SQLiteConnection conn = new SQLiteConnection(cStr))
                 {
-                    string sql = string.Empty;
-                    sql = "update control_input set music = '', priorty = 0 where music = @fileName";
+                    string sql = "update control_input set music = '', priorty = 0 where music = @fileName";
 
                     using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
                     {
@@ -212,7 +206,7 @@ namespace okulZili.adapter
                             conn.Open();
                         }
 
-                        int count = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                         conn.Close();
                          
                     }

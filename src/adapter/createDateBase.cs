@@ -65,22 +65,22 @@ namespace okulZili.adapter
 
         private void createUploadFileTbl()
         {
-            int result = createTable("CREATE TABLE uploadFiles (id integer NOT NULL PRIMARY KEY AUTOINCREMENT, fileName text, fileTime text, currentTimeStamp  timestamp DEFAULT CURRENT_TIMESTAMP);");
+            createTable("CREATE TABLE uploadFiles (id integer NOT NULL PRIMARY KEY AUTOINCREMENT, fileName text, fileTime text, currentTimeStamp  timestamp DEFAULT CURRENT_TIMESTAMP);");
         }
 
         private void createTaskTbl()
         {
-            int result = createTable("CREATE TABLE tasks (id integer NOT NULL PRIMARY KEY AUTOINCREMENT, day text, title text, taskTime  text, music text, musicTime  text,existMusic integer,  longMusicName text , longMusicMunite integer , longMusicSecond integer, createTime  timestamp DEFAULT CURRENT_TIMESTAMP);");
+            createTable("CREATE TABLE tasks (id integer NOT NULL PRIMARY KEY AUTOINCREMENT, day text, title text, taskTime  text, music text, musicTime  text,existMusic integer,  longMusicName text , longMusicMunite integer , longMusicSecond integer, createTime  timestamp DEFAULT CURRENT_TIMESTAMP);");
         }
 
         private void createBuckupTable()
         {
-            int result = createTable("CREATE TABLE backup (id  integer NOT NULL PRIMARY KEY AUTOINCREMENT, backupName  text );");
+            createTable("CREATE TABLE backup (id  integer NOT NULL PRIMARY KEY AUTOINCREMENT, backupName  text );");
         }
 
         private void createControlInputTable()
         {
-            int result = createTable("CREATE TABLE control_input (id INTEGER PRIMARY KEY AUTOINCREMENT, inputNumber INT UNIQUE, music, priorty INT);");
+            createTable("CREATE TABLE control_input (id INTEGER PRIMARY KEY AUTOINCREMENT, inputNumber INT UNIQUE, music, priorty INT);");
         }
     }
 }

@@ -119,9 +119,8 @@ namespace okulZili.adapter
 
             try
             {
-                baseAdap dao  =new baseAdap();
                 string sql = "Select * from tasks where day = @day order by taskTime";
-                SQLiteConnection conn = new SQLiteConnection(dao.cStr);
+                SQLiteConnection conn = new SQLiteConnection(cStr);
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.Add(new SQLiteParameter("@day", day1 ?? string.Empty));
                 conn.Open();
@@ -153,7 +152,7 @@ namespace okulZili.adapter
                 }
 
                 //ikinci günün görevleri, birinci günün görevleri okunduktan sonra silinir
-                int result = deleteScheduledTask(day2);
+                deleteScheduledTask(day2);
 
                 for (int i = 0; i < dtoList.Count; i++)
                 {

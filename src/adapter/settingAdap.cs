@@ -77,8 +77,6 @@ namespace okulZili.adapter
         {
             try
             {
-                settingDto outDto = new settingDto();
-
                 int rowCount = 0;
 
                 baseAdap dao = new baseAdap();
@@ -98,14 +96,12 @@ namespace okulZili.adapter
 
                 if (rowCount == 1)
                 {
-                    sql = string.Empty;
                     sql = "update setting set value = @value  where type = @type ";
 
                     saveValue(dao.cStr, sql, inDto);
                 }
                 else
                 {
-                    sql = string.Empty;
                    
                     sql = "insert into setting (value,type) values(@value,@type)";
 
@@ -136,9 +132,7 @@ namespace okulZili.adapter
         public void deleteAllData()
         {
             baseAdap dao = new baseAdap();
-            string sql = string.Empty;
-
-            sql = string.Format("delete from setting;");
+            string sql = "delete from setting;";
             dao.execuete_scaler(sql);
             
         }

@@ -208,8 +208,7 @@ namespace okulZili.utils
                     settings.PortOpened = true;
                 }
                 ComPort.Write(wrData, 0, length);
-                byte[] rdData = new byte[100];
-                rdData = dataReceive();
+                dataReceive();
                 return true;
             }
             catch
@@ -237,9 +236,7 @@ namespace okulZili.utils
                     ComPort.Open();
                     settings.PortOpened = true;
                 }
-                byte[] rdData = new byte[100];
-                rdData = dataReceive();
-                return rdData;
+                return dataReceive();
             }
             catch
             {
