@@ -122,29 +122,29 @@ namespace okulZili
 
             String cuttingTime = "";
 
-            String DownloadConvertedFile = "C:\\Users\\Public\\Documents\\OkulZili\\convertFiles\\";
+            String convertPath = "C:\\Users\\Public\\Documents\\OkulZili\\convertFiles\\";
             //cekilen ses dosyasının dönüştürülmüş hali bu dizine yüklenecek
 
 
-            bool sesKayitDizini = System.IO.Directory.Exists(DownloadConvertedFile);
-            if (!sesKayitDizini)
-                System.IO.Directory.CreateDirectory(DownloadConvertedFile);
+            bool isExists = System.IO.Directory.Exists(convertPath);
+            if (!isExists)
+                System.IO.Directory.CreateDirectory(convertPath);
 
-            DownloadConvertedFile = "C:\\Users\\Public\\Documents\\OkulZili\\convertFiles\\";
-            sesKayitDizini = System.IO.Directory.Exists(DownloadConvertedFile);
-            if (!sesKayitDizini)
-                System.IO.Directory.CreateDirectory(DownloadConvertedFile);
+            convertPath = "C:\\Users\\Public\\Documents\\OkulZili\\convertFiles\\";
+            isExists = System.IO.Directory.Exists(convertPath);
+            if (!isExists)
+                System.IO.Directory.CreateDirectory(convertPath);
 
-            String audioConvertDizini = "C:\\Users\\Public\\Documents\\OkulZili\\audioFiles\\";
+            String audioPath = "C:\\Users\\Public\\Documents\\OkulZili\\audioFiles\\";
 
-            sesKayitDizini = System.IO.Directory.Exists(audioConvertDizini);
-            if (!sesKayitDizini)
-                System.IO.Directory.CreateDirectory(audioConvertDizini);
+            isExists = System.IO.Directory.Exists(audioPath);
+            if (!isExists)
+                System.IO.Directory.CreateDirectory(audioPath);
 
-            String DownloadFileName = "C:\\Users\\Public\\Documents\\OkulZili";
+            String mainPath = "C:\\Users\\Public\\Documents\\OkulZili";
             if (inFileExtension == ".mp3")
             {
-                String convertedMp3 = DownloadFileName + "\\convertFiles\\convertedFile.wav";
+                String convertedMp3 = mainPath + "\\convertFiles\\convertedFile.wav";
                 int convertResult = soundProcessing.NAudioMp3ToWav(txtFileName, convertedMp3);
 
                 if (convertResult == 0)
@@ -198,7 +198,7 @@ namespace okulZili
                 }
                 if (chcFileName)
                 {
-                    int trimResult = soundProcessing.trimWavFile(convertedMp3, DownloadFileName + "\\audioFiles\\" + outwavFile + ".wav",
+                    int trimResult = soundProcessing.trimWavFile(convertedMp3, mainPath + "\\audioFiles\\" + outwavFile + ".wav",
                    start, end);
                     if (trimResult == 0)
                     {
@@ -211,7 +211,7 @@ namespace okulZili
                 }
                 else
                 {
-                    int trimResult = soundProcessing.trimWavFile(convertedMp3, DownloadFileName + "\\audioFiles\\" + txtOutputFileName +  ".wav",
+                    int trimResult = soundProcessing.trimWavFile(convertedMp3, mainPath + "\\audioFiles\\" + txtOutputFileName +  ".wav",
                    start, end);
                     if (System.IO.File.Exists(convertedMp3))
                         System.IO.File.Delete(convertedMp3);
@@ -270,7 +270,7 @@ namespace okulZili
                 }
                 if (chcFileName)
                 {
-                    int trimResult = soundProcessing.trimWavFile(txtFileName, DownloadFileName + "\\audioFiles\\" + outwavFile + ".wav",
+                    int trimResult = soundProcessing.trimWavFile(txtFileName, mainPath + "\\audioFiles\\" + outwavFile + ".wav",
                    start, end);
                     if (trimResult == 0)
                     {
@@ -280,7 +280,7 @@ namespace okulZili
                 }
                 else
                 {
-                    int trimResult = soundProcessing.trimWavFile(txtFileName, DownloadFileName + "\\audioFiles\\" + txtOutputFileName + ".wav",
+                    int trimResult = soundProcessing.trimWavFile(txtFileName, mainPath + "\\audioFiles\\" + txtOutputFileName + ".wav",
                    start, end);
                     if (trimResult == 0)
                     {
@@ -310,32 +310,32 @@ namespace okulZili
 
            
 
-            string msg = DownloadFileName + "\\audioFiles\\" + uploadFileDto.fileName;
-            string msgOut = DownloadFileName + "\\audioFiles\\" + "output.wav";
+            string audioFile = mainPath + "\\audioFiles\\" + uploadFileDto.fileName;
+            string outputFile = mainPath + "\\audioFiles\\" + "output.wav";
 
             
 
 
-            using (var reader = new WaveFileReader(msg))
+            using (var reader = new WaveFileReader(audioFile))
             {
                 var outFormat = new WaveFormat(16000, 16, 2);
                 using (var converter = new WaveFormatConversionStream(outFormat, reader))
                 {
-                    WaveFileWriter.CreateWaveFile(msgOut, converter);
+                    WaveFileWriter.CreateWaveFile(outputFile, converter);
                 }
             }
 
             
 
 
-            System.IO.File.Delete(msg);
-            System.IO.File.Move(msgOut, msg);
+            System.IO.File.Delete(audioFile);
+            System.IO.File.Move(outputFile, audioFile);
 
 
 
 
 
-            wavParse(msg, DownloadFileName+"\\audioFiles\\");
+            wavParse(audioFile, mainPath+"\\audioFiles\\");
             
             uploadFileDto.fileTime = cuttingTime;
             int uploadResult = uploadFileAdap.uploadFile(uploadFileDto);
@@ -933,17 +933,17 @@ namespace okulZili
                 if (dialogResult != DialogResult.OK)
                     return;
 
-                String audioConvertDizini = "C:\\Users\\Public\\Documents\\OkulZili\\audioFiles\\";
-                bool dir = System.IO.Directory.Exists(audioConvertDizini);
-                if (!dir)
-                    System.IO.Directory.CreateDirectory(audioConvertDizini);
+                String audioPath = "C:\\Users\\Public\\Documents\\OkulZili\\audioFiles\\";
+                bool isExists = System.IO.Directory.Exists(audioPath);
+                if (!isExists)
+                    System.IO.Directory.CreateDirectory(audioPath);
 
                 int index = gridFileList.CurrentCell.RowIndex;
 
-                String DownloadFileName = audioConvertDizini + gridFileList.Rows[index].Cells[0].Value.ToString();
+                String filePath = audioPath + gridFileList.Rows[index].Cells[0].Value.ToString();
 
-                if (System.IO.File.Exists(DownloadFileName))
-                    System.IO.File.Delete(DownloadFileName);
+                if (System.IO.File.Exists(filePath))
+                    System.IO.File.Delete(filePath);
             }
             catch (Exception exp)
             {
@@ -1321,16 +1321,16 @@ namespace okulZili
             FileStream FS = null;
             try
             {
-                String audioConvertDizini = "C:\\Users\\Public\\Documents\\OkulZili\\audioFiles\\";
-                bool dir = System.IO.Directory.Exists(audioConvertDizini);
-                if (!dir)
-                    System.IO.Directory.CreateDirectory(audioConvertDizini);
+                String audioPath = "C:\\Users\\Public\\Documents\\OkulZili\\audioFiles\\";
+                bool isExists = System.IO.Directory.Exists(audioPath);
+                if (!isExists)
+                    System.IO.Directory.CreateDirectory(audioPath);
 
                 int index = gridFileList.CurrentCell.RowIndex;
 
-                String DownloadFileName = audioConvertDizini + gridFileList.Rows[index].Cells[0].Value.ToString();
+                String filePath = audioPath + gridFileList.Rows[index].Cells[0].Value.ToString();
 
-                FS = File.OpenRead(DownloadFileName);
+                FS = File.OpenRead(filePath);
                 Byte[] FileBuffer = new Byte[FS.Length];
                 FS.Read(FileBuffer, 0, Convert.ToInt32(FS.Length));
 
