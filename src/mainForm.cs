@@ -65,7 +65,6 @@ namespace okulZili
             OpenFile.Title = "Dosya seçiniz..";
 
             OpenFile.ShowDialog();
-            String baseFile = OpenFile.FileName;
 
 
             if (String.IsNullOrEmpty(OpenFile.FileName))
@@ -82,7 +81,6 @@ namespace okulZili
             }
             else
             {
-                String FileExtension = Path.GetExtension(OpenFile.SafeFileName);
                 outwavFile = Path.GetFileNameWithoutExtension(OpenFile.FileName);
 
                 txtFileName.Text = OpenFile.FileName;
@@ -580,7 +578,7 @@ namespace okulZili
                     scheduledTaskDto.existsMusic = 0;
                 }
                 okulZili.adapter.scheduledTaskAdap scheduledTaskAdap = new adapter.scheduledTaskAdap();
-                int saveResult = scheduledTaskAdap.addScheduledTask(scheduledTaskDto);
+                scheduledTaskAdap.addScheduledTask(scheduledTaskDto);
             }
             getTaskList();
             MessageBox.Show("İşlem başarı ile tamamlandı.");
@@ -1108,8 +1106,7 @@ namespace okulZili
             try
             {
                 okulZili.adapter.controlInputAdap adap = new adapter.controlInputAdap();
-                List<inputDto> inputDtoLst = new List<inputDto>();
-                inputDtoLst = adap.getInputList();
+                List<inputDto> inputDtoLst = adap.getInputList();
 
                 for (int i = 0; i < inputDtoLst.Count; i++)
                 {
@@ -1118,22 +1115,22 @@ namespace okulZili
                         case 0:
                             cbInputMusic1.Text = inputDtoLst[i].music;
                             cbInputPriorty1.Text = inputDtoLst[i].priorty.ToString();
-                            oldPriorty1 = Convert.ToInt16(inputDtoLst[i].priorty.ToString()); ;
+                            oldPriorty1 = inputDtoLst[i].priorty;
                             break;
                         case 1:
                             cbInputMusic2.Text = inputDtoLst[i].music;
                             cbInputPriorty2.Text = inputDtoLst[i].priorty.ToString();
-                            oldPriorty2 = Convert.ToInt16(inputDtoLst[i].priorty.ToString());
+                            oldPriorty2 = inputDtoLst[i].priorty;
                             break;
                         case 2:
                             cbInputMusic3.Text = inputDtoLst[i].music;
                             cbInputPriorty3.Text = inputDtoLst[i].priorty.ToString();
-                            oldPriorty3 = Convert.ToInt16(inputDtoLst[i].priorty.ToString());
+                            oldPriorty3 = inputDtoLst[i].priorty;
                             break;
                         case 3:
                             cbInputMusic4.Text = inputDtoLst[i].music;
                             cbInputPriorty4.Text = inputDtoLst[i].priorty.ToString();
-                            oldPriorty4 = Convert.ToInt16(inputDtoLst[i].priorty.ToString());
+                            oldPriorty4 = inputDtoLst[i].priorty;
                             break;
                     }
                 }
@@ -1334,7 +1331,6 @@ namespace okulZili
                 Byte[] FileBuffer = new Byte[FS.Length];
                 FS.Read(FileBuffer, 0, Convert.ToInt32(FS.Length));
 
-                int length = FileBuffer.Length;
                 MemoryStream s = new MemoryStream(FileBuffer);
                 using (myPlayer = new SoundPlayer(s))
                 {
